@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+using Zvt;
+using Generic;
+
+namespace ZVTMachine {
+    public partial class ErweiterungsForm : Form {
+	}
+}
