@@ -26,7 +26,6 @@ public class MoneyMaskedTextBox : MaskedTextBox
         BorderStyle = maskedTextBox.BorderStyle;
         this.TextAlign = HorizontalAlignment.Right;
         KeyDown += new System.Windows.Forms.KeyEventHandler(maskedTextBox1_KeyDown);
-        KeyPress += new System.Windows.Forms.KeyPressEventHandler(maskedTextBox1_KeyPress);
         
 
     }
@@ -73,9 +72,20 @@ public class MoneyMaskedTextBox : MaskedTextBox
 
     protected override void OnKeyDown(KeyEventArgs e)
     {
-        // Backspace skips the base KeyDown so only the KeyPress handler removes a digit.
-        if (e.KeyData != Keys.Back)
+        // Delete goes to the KeyDown handler here, as Mono's base raises no KeyDown event for it and
+        // removes a char itself; Backspace skips the base so only the KeyPress handler removes a digit.
+        if (e.KeyCode == Keys.Delete)
+            maskedTextBox1_KeyDown(this, e);
+        else if (e.KeyData != Keys.Back)
             base.OnKeyDown(e);
+    }
+
+    protected override void OnKeyPress(KeyPressEventArgs e)
+    {
+        // Every char goes to the KeyPress handler here and none to the base, which would enter it into
+        // the mask a second time and, under Mono, raises no KeyPress event.
+        maskedTextBox1_KeyPress(this, e);
+        e.Handled = true;
     }
 
     protected override void WndProc(ref Message m)

@@ -40,30 +40,27 @@ static class Gui {
 		Assert.True(until(), "timed out");
 	}
 
-	/// <summary>A linked pair of pseudo-terminals, the stand-in on one; Port is the other, the program's.</summary>
+	/// <summary>A linked pair of pseudo-terminals in dir, "kasse" for the program and "terminal" for the stand-in.</summary>
 	public class Cable : IDisposable {
-		public readonly string Dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-		public readonly Process Socat, Terminal;
-		public string Port { get { return Path.Combine(this.Dir, "kasse"); } }
+		private readonly Process socat, terminal;
 
-		public Cable(bool withTerminal = true) {
-			Directory.CreateDirectory(this.Dir);
-			this.Socat = Process.Start("socat", "pty,raw,echo=0,link=" + this.Dir + "/terminal pty,raw,echo=0,link=" + this.Port);
-			Pump(() => File.Exists(this.Port));
+		public Cable(string dir, bool withTerminal = true) {
+			this.socat = Process.Start("socat", "pty,raw,echo=0,link=" + dir + "/terminal pty,raw,echo=0,link=" + dir + "/kasse");
+			Pump(() => File.Exists(dir + "/kasse"));
 			if(withTerminal) {
-				ProcessStartInfo start = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZvtTerminal.exe") + " " + this.Dir + "/terminal");
+				ProcessStartInfo start = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZvtTerminal.exe") + " " + dir + "/terminal");
 				start.UseShellExecute = false;
 				start.RedirectStandardOutput = true;
-				this.Terminal = Process.Start(start);
-				Assert.StartsWith("Terminal bereit", this.Terminal.StandardOutput.ReadLine());
+				this.terminal = Process.Start(start);
+				Assert.StartsWith("Terminal bereit", this.terminal.StandardOutput.ReadLine());
 			}
 		}
 
 		public void Dispose() {
-			if(this.Terminal != null) {
-				this.Terminal.Kill();
+			if(this.terminal != null) {
+				this.terminal.Kill();
 			}
-			this.Socat.Kill();
+			this.socat.Kill();
 		}
 	}
 }
