@@ -2,7 +2,8 @@
 # Starts the dialog with the payment terminal stand-in: socat links two pseudo-terminals (the serial
 # cable), the stand-in listens on one, and the other is printed: enter it under Einstellungen, Port.
 cd "$(dirname "$0")/.."
-dir=$(mktemp -d)
+dir=/tmp/zvt
+mkdir -p $dir && rm -f $dir/terminal $dir/kasse
 export LD_PRELOAD="$PWD/stubs/bin/Debug/libzvtstub.so"
 socat pty,raw,echo=0,link=$dir/terminal pty,raw,echo=0,link=$dir/kasse & socat=$!
 while [ ! -e $dir/kasse ]; do sleep 0.1; done
