@@ -33,12 +33,8 @@ static class ZvtTerminal {
 					case 0x0650:
 						Receipt("KASSENSCHNITT", "Bericht Nr. " + ++reportNumber, "Umsaetze: 0", "Summe: 0,00 EUR");
 						break;
-					case 0x0620:
-						if(lastReceipt == null) {
-							SendCommand(0x06, 0x1E, 0x01, 0xFF);
-						} else {
-							Print(lastReceipt);
-						}
+					case 0x0620 when lastReceipt != null:
+						Print(lastReceipt);
 						break;
 					default:
 						SendCommand(0x06, 0x1E, 0x01, 0xFF);

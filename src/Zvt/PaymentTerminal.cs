@@ -41,7 +41,7 @@ namespace Zvt {
 			this.link.Send(command);
 			byte[] answer = this.link.Receive();
 			if(answer[0] != 0x80) {
-				this.show(name + " vom Terminal abgelehnt: " + BitConverter.ToString(answer).Replace('-', ' '));
+				this.show(name + " vom Terminal abgelehnt: " + ZvtLink.Hex(answer));
 				return false;
 			}
 			while(true) {

@@ -46,9 +46,10 @@ namespace Zvt {
 			}
 			ushort crc = Crc(apdu.Concat(new[] { ETX }));
 			frame.AddRange(new[] { DLE, ETX, (byte)crc, (byte)(crc >> 8) });
+			byte[] bytes = frame.ToArray();
 			for(int attempt = 1; ; attempt++) {
 				this.Log("gesendet", apdu);
-				this.stream.Write(frame.ToArray(), 0, frame.Count);
+				this.stream.Write(bytes, 0, bytes.Length);
 				if(this.ReadByte() == ACK) {
 					return;
 				}
@@ -97,9 +98,14 @@ namespace Zvt {
 			}
 		}
 
+		/// <summary>The bytes in hex, separated by spaces: "06 0F 00".</summary>
+		public static string Hex(byte[] bytes) {
+			return BitConverter.ToString(bytes).Replace('-', ' ');
+		}
+
 		private void Log(string direction, byte[] apdu) {
 			if(this.log != null) {
-				this.log(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss.fff") + " " + direction + ": " + BitConverter.ToString(apdu).Replace('-', ' '));
+				this.log(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss.fff") + " " + direction + ": " + Hex(apdu));
 			}
 		}
 	}
