@@ -43,11 +43,11 @@ public class MoneyMaskedTextBox : MaskedTextBox
                 DeleteLastDigit();
             else
                 Beep(750, 300);
-            // Marked handled so neither Backspace nor any other non-digit is typed into the mask.
-            e.Handled = true;
         }
         else
             AppendDigit(e.KeyChar);
+        // Marked handled so the base types no key into the mask: a digit is already shifted in.
+        e.Handled = true;
     }
 
     private void maskedTextBox1_KeyDown(object sender, KeyEventArgs e)
@@ -82,10 +82,9 @@ public class MoneyMaskedTextBox : MaskedTextBox
 
     protected override void OnKeyPress(KeyPressEventArgs e)
     {
-        // Every char goes to the KeyPress handler here and none to the base, which would enter it into
-        // the mask a second time and, under Mono, raises no KeyPress event.
+        // Every char goes to the KeyPress handler here, which marks it handled, and none to the base,
+        // which would enter it into the mask a second time and, under Mono, raises no KeyPress event.
         maskedTextBox1_KeyPress(this, e);
-        e.Handled = true;
     }
 
     protected override void WndProc(ref Message m)

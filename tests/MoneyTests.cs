@@ -46,6 +46,10 @@ public class MoneyTests : IDisposable {
 		this.Type("0125");
 		Assert.Equal("    1,25", this.box.Text);
 		Assert.Equal("    125", this.box.NumberFromMask());
+		// A digit comes back handled, so the base control does not also type it in at the caret.
+		KeyPressEventArgs digit = new KeyPressEventArgs('7');
+		typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.box, new object[] { digit });
+		Assert.True(digit.Handled);
 	}
 
 	[Fact]
