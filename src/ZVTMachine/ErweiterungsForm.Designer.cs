@@ -106,6 +106,8 @@ namespace ZVTMachine {
         private System.ComponentModel.Container components;
 
 		private int searchPos;
+
+		private int printPos;
 		
 		private System.Drawing.Printing.PrintDocument printDocument1;
 
@@ -693,7 +695,13 @@ namespace ZVTMachine {
 
 		private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
 			Rectangle rect = e.MarginBounds;
-			e.Graphics.DrawString(this.textBoxProtocol.SelectedText, this.textBoxProtocol.Font, Brushes.Black, (RectangleF)rect);
+			// The whole lines from printPos on that fit the page; the rest goes on the next pages.
+			string text = this.textBoxProtocol.SelectedText.Substring(this.printPos);
+			int chars, lines;
+			e.Graphics.MeasureString(text, this.textBoxProtocol.Font, rect.Size, StringFormat.GenericTypographic, out chars, out lines);
+			e.Graphics.DrawString(text.Substring(0, chars), this.textBoxProtocol.Font, Brushes.Black, (RectangleF)rect, StringFormat.GenericTypographic);
+			this.printPos += chars;
+			e.HasMorePages = this.printPos < this.textBoxProtocol.SelectedText.Length;
 		}
 
 		private void ErweiterungsForm_Shown(object sender, System.EventArgs e) {
@@ -791,6 +799,7 @@ namespace ZVTMachine {
 
 		private void buttonPrint_Click(object sender, System.EventArgs e) {
 			if(!string.IsNullOrEmpty(this.textBoxProtocol.SelectedText) && !string.IsNullOrWhiteSpace(this.textBoxProtocol.SelectedText)) {
+				this.printPos = 0;
 				this.printDocument1.Print();
 			} else {
 				MessageBox.Show("Es wurde kein selektiertes Text gefunden", "Blitz-ZVT", MessageBoxButtons.OK, MessageBoxIcon.Information);
