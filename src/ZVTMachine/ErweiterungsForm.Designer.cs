@@ -121,23 +121,23 @@ namespace ZVTMachine {
             this.informEvent = new System.Threading.ManualResetEvent(false);
             this.informThread = null;
             this.processThread = null;
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
                 this.InitializeContinue();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
             }
         }
         
-        private void __DisposeComponents()
+        private void DisposeComponents()
         {
             System.ComponentModel.Container container = this.components;
             if ((container != null))
@@ -807,13 +807,13 @@ namespace ZVTMachine {
 		}
 		
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
-                    this.__DisposeComponents();
+                    this.DisposeComponents();
                 }
                 finally
                 {
