@@ -41,7 +41,7 @@ namespace ZVTMachine {
         
         private System.Windows.Forms.ComboBox comboBoxPort;
         
-        private System.Windows.Forms.Button buttonEinstellungenCansel;
+        private System.Windows.Forms.Button buttonEinstellungenCancel;
         
         private System.Windows.Forms.Button buttonEinstellungenOK;
         
@@ -160,7 +160,7 @@ namespace ZVTMachine {
             this.textBoxFunctions = new System.Windows.Forms.TextBox();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.buttonEinstellungenCansel = new System.Windows.Forms.Button();
+            this.buttonEinstellungenCancel = new System.Windows.Forms.Button();
             this.buttonEinstellungenOK = new System.Windows.Forms.Button();
             this.buttonBonsLogFile = new System.Windows.Forms.Button();
             this.buttonEndOfDayLogFile = new System.Windows.Forms.Button();
@@ -312,7 +312,7 @@ namespace ZVTMachine {
             // tabPage2
             //  
             this.tabPage2.Controls.Add(this.checkBox1);
-            this.tabPage2.Controls.Add(this.buttonEinstellungenCansel);
+            this.tabPage2.Controls.Add(this.buttonEinstellungenCancel);
             this.tabPage2.Controls.Add(this.buttonEinstellungenOK);
             this.tabPage2.Controls.Add(this.buttonBonsLogFile);
             this.tabPage2.Controls.Add(this.buttonEndOfDayLogFile);
@@ -348,15 +348,15 @@ namespace ZVTMachine {
             this.checkBox1.Text = "Ergebnisse auf dem Kassenterminal ausdrucken";
             this.checkBox1.UseVisualStyleBackColor = true;
             //  
-            // buttonEinstellungenCansel
+            // buttonEinstellungenCancel
             //  
-            this.buttonEinstellungenCansel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonEinstellungenCansel.Location = new System.Drawing.Point(671, 500);
-            this.buttonEinstellungenCansel.Name = "buttonEinstellungenCansel";
-            this.buttonEinstellungenCansel.Size = new System.Drawing.Size(100, 30);
-            this.buttonEinstellungenCansel.TabIndex = 16;
-            this.buttonEinstellungenCansel.Text = "Abbrechen";
-            this.buttonEinstellungenCansel.UseVisualStyleBackColor = true;
+            this.buttonEinstellungenCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonEinstellungenCancel.Location = new System.Drawing.Point(671, 500);
+            this.buttonEinstellungenCancel.Name = "buttonEinstellungenCancel";
+            this.buttonEinstellungenCancel.Size = new System.Drawing.Size(100, 30);
+            this.buttonEinstellungenCancel.TabIndex = 16;
+            this.buttonEinstellungenCancel.Text = "Abbrechen";
+            this.buttonEinstellungenCancel.UseVisualStyleBackColor = true;
             //  
             // buttonEinstellungenOK
             //  
@@ -763,18 +763,18 @@ namespace ZVTMachine {
 		
 		private void buttonDataTrafficProtocol_Click(object sender, System.EventArgs e) {
 			Button button = (Button)sender;
-			string filePtah = null;
+			string filePath = null;
 			if(button == this.buttonDataTrafficProtocol) {
-				filePtah = this.textBoxDataTrafficLogFile.Text;
+				filePath = this.textBoxDataTrafficLogFile.Text;
 			} else if(button == this.buttonEndOfDayProtocol) {
-				filePtah = this.textBoxEndOfDayLogFile.Text;
+				filePath = this.textBoxEndOfDayLogFile.Text;
 			} else if(button == this.buttonBonsProtocol) {
-				filePtah = this.textBoxBonsLogFile.Text;
+				filePath = this.textBoxBonsLogFile.Text;
 			}
-			if(File.Exists(filePtah)) {
-				this.LoadProtocol(filePtah);
+			if(File.Exists(filePath)) {
+				this.LoadProtocol(filePath);
 			} else {
-				MessageBox.Show("Die Datei " + filePtah + " wurde nicht gefunden", "Blitz-ZVT", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Die Datei " + filePath + " wurde nicht gefunden", "Blitz-ZVT", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
