@@ -35,8 +35,6 @@ public class MoneyMaskedTextBox : MaskedTextBox
 
     private void maskedTextBox1_KeyPress(object sender, KeyPressEventArgs e)
     {
-        var maskedTextBox = (MoneyMaskedTextBox)sender;
-
         if (!char.IsDigit(e.KeyChar))
         {
             if (e.KeyChar == 8) // if Backspace.

@@ -699,7 +699,7 @@ namespace ZVTMachine {
 			string text = this.textBoxProtocol.SelectedText.Substring(this.printPos);
 			int chars, lines;
 			e.Graphics.MeasureString(text, this.textBoxProtocol.Font, rect.Size, StringFormat.GenericTypographic, out chars, out lines);
-			e.Graphics.DrawString(text.Substring(0, chars), this.textBoxProtocol.Font, Brushes.Black, (RectangleF)rect, StringFormat.GenericTypographic);
+			e.Graphics.DrawString(text.Substring(0, chars), this.textBoxProtocol.Font, Brushes.Black, rect, StringFormat.GenericTypographic);
 			this.printPos += chars;
 			e.HasMorePages = this.printPos < this.textBoxProtocol.SelectedText.Length;
 		}
@@ -780,7 +780,7 @@ namespace ZVTMachine {
 
 		private void buttonSearch_Click(object sender, System.EventArgs e) {
 			if(!string.IsNullOrEmpty(this.textBoxSearchText.Text) && !string.IsNullOrWhiteSpace(this.textBoxSearchText.Text)) {
-				if((Button)sender == this.buttonSearch) {
+				if(sender == this.buttonSearch) {
 					this.searchPos = 0;
 				}
 				int index = this.textBoxProtocol.Text.IndexOf(this.textBoxSearchText.Text, this.searchPos);
