@@ -123,24 +123,24 @@ public class MoneyMaskedTextBox : MaskedTextBox
             maskEdit = new string(PromptChar, sz) + maskEdit;
 
         //// сумма
-        var rub1 = maskEdit.Substring(0, maskEdit.Length - 2);
+        var rub = maskEdit.Substring(0, maskEdit.Length - 2);
         //+2 in cent
         var cent = maskEdit.Substring(maskEdit.Length - 2, 2);
 
         ////
         //// if rub==000 then rub==+2 spaces
-        if (rub1[rub1.Length - 1] == '0' && rub1[rub1.Length - 2] == PromptChar)
-            rub1 = new string(PromptChar, rub1.Length);
+        if (rub[rub.Length - 1] == '0' && rub[rub.Length - 2] == PromptChar)
+            rub = new string(PromptChar, rub.Length);
 
         //// копейки
         if (Convert.ToInt32(cent) < 10)
             cent = "0" + cent[1];
 
         //// if cents is 00 and rubs is ' ' -> make cents all ' '
-        if (cent == "00" && string.IsNullOrWhiteSpace(rub1))
+        if (cent == "00" && string.IsNullOrWhiteSpace(rub))
             cent = new string(PromptChar, 2);
 
-        return rub1 + cent;
+        return rub + cent;
     }
 
     public string NumberFromMask()
